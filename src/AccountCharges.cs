@@ -12,8 +12,8 @@ namespace RCMSPP.SyncAccountData.API
         [XmlAttribute("Discount")]
         public string? Discount { get; set; }
         /// <summary>
-        /// Repeated &lt;AC&gt; elements sit directly under the root with no wrapper. The list stays
-        /// null when none appear.
+        /// Repeated &lt;AC&gt; elements sit directly under the root with no wrapper. The list comes back
+        /// empty when none appear.
         /// </summary>
         [XmlElement("AC")]
         public List<AccountChargeList>? AC { get; set; }

@@ -83,4 +83,12 @@ namespace RCMSPP.SyncAccountData.API
         public object? ErrorMessage { get; set; }
     }
 
+    public class AccountRecord
+    {
+    }
+
+    public class ScheduledPayments
+    {
+    }
+
 }

@@ -49,4 +49,7 @@ namespace RCMSPP.SyncAccountData.API
 
         public string? OptOut { get; set; }
     }
+    public class AddressInfo
+    {
+    }
 }
